@@ -36,6 +36,7 @@ internal class StringToAnsi : System.IDisposable
         else {
             _Dtor();
         }
+        m_ptr = null;
     }
 
     public void Dispose() {

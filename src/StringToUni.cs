@@ -36,6 +36,7 @@ internal class StringToUni : IDisposable
         else {
             _Dtor();
         }
+        m_ptr = null;
     }
 
     public void Dispose() {

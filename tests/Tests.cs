@@ -9,12 +9,14 @@ public class Tests
     public unsafe void StringToAnsiReadsBackThroughSbytePointer() {
         using var s = new StringToAnsi("raster.tif");
         Assert.Equal("raster.tif", Marshal.PtrToStringAnsi((IntPtr)(sbyte*)s));
+        s.Dispose(); // the using disposes it a second time
     }
 
     [Fact]
     public unsafe void StringToUniReadsBackThroughCharPointer() {
         using var s = new StringToUni("Gräße");
         Assert.Equal("Gräße", new string((char*)s));
+        s.Dispose(); // the using disposes it a second time
     }
 
     [Fact]
