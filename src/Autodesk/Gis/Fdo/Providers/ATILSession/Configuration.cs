@@ -3,19 +3,18 @@ using OSGeo.FDO.Runtime;
 
 namespace Autodesk.Gis.Fdo.Providers.ATILSession
 {
-	public class Configuration : global::OSGeo.FDO.Runtime.Disposable
+	public class Configuration : Disposable
 	{
-		internal Configuration(IntPtr unmanaged, bool autoDelete) 
+		internal Configuration(IntPtr unmanaged, bool autoDelete)
 			: base(unmanaged, autoDelete)
-									{
-			}
+		{
+		}
 
 		internal unsafe FdoATILConfiguration* GetImpObj()
 		{
-			IntPtr p = UnmanagedObject;
 			// Valid only while the native object lives, so don't hold it past this wrapper's
 			// disposal.
-			return (FdoATILConfiguration*)(p.ToPointer());
+			return (FdoATILConfiguration*)UnmanagedObject.ToPointer();
 		}
 		/// <summary>
 		/// In each enum, zero is the off setting and also the default value.
