@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-internal class StringToAnsi : System.IDisposable
+internal class StringToAnsi : IDisposable
 {
     public unsafe StringToAnsi(string str) {
         // Allocates a null-terminated copy in the system ANSI code page, owned by this object
