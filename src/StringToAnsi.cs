@@ -6,8 +6,7 @@ internal class StringToAnsi : IDisposable
     public unsafe StringToAnsi(string str) {
         // Allocates a null-terminated copy in the system ANSI code page, owned by this object
         // until it is disposed or finalized.
-        IntPtr ptr = Marshal.StringToHGlobalAnsi(str);
-        m_ptr = ptr.ToPointer();
+        m_ptr = Marshal.StringToHGlobalAnsi(str).ToPointer();
     }
 
     private unsafe void _Dtor() {

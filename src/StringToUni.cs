@@ -6,8 +6,7 @@ internal class StringToUni : IDisposable
     public unsafe StringToUni(string str) {
         // Allocates a null-terminated UTF-16 copy in unmanaged memory, owned by this object until
         // it is disposed or finalized.
-        IntPtr ptr = Marshal.StringToHGlobalUni(str);
-        m_ptr = ptr.ToPointer();
+        m_ptr = Marshal.StringToHGlobalUni(str).ToPointer();
     }
 
     private unsafe void _Dtor() {
